@@ -28,7 +28,7 @@ namespace CuttingLink
 	public partial class CuttingDataManager : Form
 	{
 		private CuttingDataOutputControlWrapper _PrCuttingDataOutput;
-		private TcpDataServer _PrTcp;
+		private CTcpServer _PrTcp;
 		private UdpSearchServer _PrUdpServer;
 
 		private static int mlMaxCutDataListCount = 17;
@@ -211,7 +211,7 @@ namespace CuttingLink
 			if (true == blOperationMode)	// サーバ処理
 			{
 				// サーバ起動
-				_PrTcp = new TcpDataServer(_PrCuttingDataOutput, false);
+				_PrTcp = new CTcpServer(_PrCuttingDataOutput, false);
 				_PrUdpServer = new UdpSearchServer();
 				_PrUdpServer.UDPServer_Start();
 			}
@@ -244,9 +244,9 @@ namespace CuttingLink
 		/// <param name="e">イベント引数</param>
 		private void Tnt_CDM_CuttingDataManager_FormClosed(object sender, FormClosingEventArgs e)
 		{
-			// In debug mode, shutdown skips the exit confirmation and the busy dialog but still
-			// releases plotter control and stops the servers.
-			if (mlDebugMode == true)
+			// In debug mode, and at session end, shutdown skips the exit confirmation and the busy
+			// dialog but still releases plotter control and stops the servers.
+			if (mlDebugMode == true || mlSystemShutdown == true)
 			{
 				// プロッタ情報インスタンス開放
 				_PrCuttingDataOutput.PlotterControlExit();
@@ -498,6 +498,11 @@ namespace CuttingLink
 					// The KeyPress filter and the 7-character limit keep the text to at most
 					// 9,999,999, so it always fits in an int.
 					mlNowPage = int.Parse(TextBox_NowPage.Text);
+				}
+				if (mlNowPage < 1)
+				{
+					// An entry of "0" becomes page 1.
+					mlNowPage = 1;
 				}
 				Tnt_CD_ReCreateCuttingDataTable();
 			}
