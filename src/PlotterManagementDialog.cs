@@ -145,6 +145,113 @@ namespace CuttingLink
         }
 
         /// <summary>
+        /// 設定されたプロッタリストの表示更新
+        /// </summary>
+        /// <param name="first">true: ラッパーから設定済みプロッタ情報を読み込む</param>
+        private void AvailablePlottersListUpdate(bool first)
+        {
+            listView_SettingDeviceList.Items.Clear();
+
+            // Loads from the wrapper only when the dialog opens. Later calls redraw the in-memory
+            // list, so unsaved adds and deletes stay visible.
+            if (first)
+            {
+                settingPlotterModelList = cuttingDataOutputControl.GetSettingPlotterModel();
+            }
+            settingPlotterModelList.Sort((a, b) => a.No - b.No);
+
+            foreach (var item in settingPlotterModelList)
+            {
+                // The IP column is filled only for TCPIP entries.
+                ListViewItem lv = new ListViewItem(new string[] { item.No.ToString(), item.PlotterName, item.ModelInfo.ModelName, item.PlotterModel.DeviceType == ProtterDeviceType.TCPIP ? ProtterDeviceType.TCPIP.ToString() : ProtterDeviceType.Serial.ToString(), item.PlotterModel.PlotterName, item.PlotterModel.DeviceType == ProtterDeviceType.TCPIP ? item.PlotterModel.DeviceName : "" });
+                lv.StateImageIndex = 0;
+                listView_SettingDeviceList.Items.Add(lv);
+            }
+            foreach (ColumnHeader ch in listView_SettingDeviceList.Columns)
+            {
+                ch.Width = -2;
+            }
+
+            // Add stays enabled at exactly the limit; button_AddItem_Click shows the warning in
+            // that case.
+            button_AddItem.Enabled = listView_SettingDeviceList.Items.Count <= cuttingDataOutputControl.GetCuttingDataOutputModel().MaxConnectableNumber;
+        }
+
+        /// <summary>
+        /// 接続可能なプロッタを検索する (Serial, TCPIP)
+        /// </summary>
+        private void SearchAvailablePlotters()
+        {
+            List<DeviceModelWrapper> plotters = cuttingDataOutputControl.GetPlotterList(ProtterDeviceType.Serial);
+            plotters.AddRange(cuttingDataOutputControl.GetPlotterList(ProtterDeviceType.TCPIP));
+            AvailablePlottersListSet(plotters);
+        }
+
+        /// <summary>
+        /// 指定IPアドレスの接続可能なプロッタを検索する (TCPIPのみ)
+        /// </summary>
+        /// <param name="ipAddress">IPアドレス</param>
+        private void SearchAvailablePlotters(string ipAddress)
+        {
+            AvailablePlottersListSet(cuttingDataOutputControl.GetPlotterList_IP(ipAddress));
+        }
+
+        /// <summary>
+        /// 見つかったプロッタのうち、対応機種でファームウェアが対応版以上のものを一覧に表示する
+        /// </summary>
+        /// <param name="plotters">見つかったプロッタ</param>
+        private void AvailablePlottersListSet(List<DeviceModelWrapper> plotters)
+        {
+            listView_AvailablePlottersList.Items.Clear();
+            listView_AvailablePlottersList.Refresh();
+
+            // settingableDeviceModelList holds exactly the devices shown, so PlotterAdd can find
+            // the selected one.
+            settingableDeviceModelList = new List<DeviceModelWrapper>();
+
+            // Undoes the disabling left by an earlier "not found" row.
+            listView_AvailablePlottersList.Enabled = true;
+            textBox_PlotterName.Enabled = true;
+            button_AddItem.Enabled = true;
+
+            var modelList = cuttingDataOutputControl.GetModelNameModel();
+            foreach (var item in plotters)
+            {
+                // The model name is the text before the first space. For example, "ABC 123"
+                // gives "ABC".
+                var modelName = item.PlotterName.Split(' ')[0];
+                var model = modelList.Where(s => s.ModelName == modelName).FirstOrDefault();
+
+                // Unsupported models and too old firmware are left out.
+                if (model != null && IsApplicationCompatiblePlotter(item.DeviceType, item.DeviceName, item.PlotterName, model))
+                {
+                    // For TCPIP devices, DeviceName fills the IP address column.
+                    ListViewItem lv = new ListViewItem(new string[] { modelName, item.DeviceType == ProtterDeviceType.Serial ? ProtterDeviceType.Serial.ToString() : ProtterDeviceType.TCPIP.ToString(), item.PlotterName, item.DeviceType == ProtterDeviceType.TCPIP ? item.DeviceName : "" });
+                    lv.StateImageIndex = 0;
+                    listView_AvailablePlottersList.Items.Add(lv);
+                    settingableDeviceModelList.Add(item);
+                }
+            }
+
+            // No devices were found
+            if (listView_AvailablePlottersList.Items.Count <= 0)
+            {
+                // The list, name box and Add are disabled so this row can never be registered.
+                ListViewItem lv = new ListViewItem(new string[] { "", "", Localize.MessageLocalize.getString("Message_Searching_NotFound"), "" });
+                lv.StateImageIndex = 0;
+                listView_AvailablePlottersList.Items.Add(lv);
+                listView_AvailablePlottersList.Enabled = false;
+                textBox_PlotterName.Enabled = false;
+                button_AddItem.Enabled = false;
+            }
+
+            foreach (ColumnHeader ch in listView_AvailablePlottersList.Columns)
+            {
+                ch.Width = -2;
+            }
+        }
+
+        /// <summary>
         /// 指定したプロッター情報がアプリケーションの対応するプロッター情報か判定する
         /// </summary>
         /// <param name="type">プロッター接続方式</param>
@@ -318,6 +425,40 @@ namespace CuttingLink
         {
             // 削除ボタンの状態を切替え
             this.button_Delete.Enabled = e.IsSelected;
+        }
+
+        /// <summary>
+        /// プロッタ管理画面の「削除」ボタンクリック時処理
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void button_Delete_Click(object sender, EventArgs e)
+        {
+            if (listView_SettingDeviceList.SelectedItems.Count == 0)
+            {
+                return;
+            }
+            var listViewItem = listView_SettingDeviceList.SelectedItems[0];
+
+            if (MessageBox.Show(Localize.MessageLocalize.getString("Message_Delete_Settings"), Localize.MessageLocalize.getString("MessageBoxCaption_Confirmation"), MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == DialogResult.OK)
+            {
+                // Rows are matched by the No shown in the first column.
+                settingPlotterModelList.RemoveAll(s => s.No.ToString() == listViewItem.Text);
+
+                // Renumber so Nos stay contiguous from 1. For example, deleting 2 from 1, 2, 3
+                // leaves 1, 2.
+                settingPlotterModelList.Sort((a, b) => a.No - b.No);
+                var no = 1;
+                foreach (var item in settingPlotterModelList)
+                {
+                    item.No = no;
+                    no += 1;
+                }
+
+                AvailablePlottersListUpdate(false);
+                // The rows were rebuilt, so nothing is selected any more.
+                button_Delete.Enabled = false;
+            }
         }
 
         /// <summary>
