@@ -215,7 +215,8 @@ namespace CuttingLink.Communication
 
     internal static object GetBroadcastAddress()
             {
-                return System.Net.IPAddress.Broadcast;
+                // 既定値は「255.255.255.255」(設定 Search_BroadcastAddress)
+                return System.Net.IPAddress.Parse( CuttingLink.Properties.Settings.Default.Search_BroadcastAddress );
             }
 
     internal static bool IsNotEqual( string first, string second )
