@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using CuttingDataOutputModuleWrapper;
 using CuttingLink.Communication;
@@ -28,7 +29,7 @@ namespace CuttingLink.Tests
                     Assert.Equal("True", tcp.Request("Register_Cutdata_Binary", "1", "DATA-1"));
                     Assert.Equal("DATA-1", tcp.Request("Req_Cutdata", "1"));
                 }
-                Assert.Equal(Environment.MachineName, UdpSearchServer.SearchServer("").Single().PCName);
+                Assert.True(Ui.SearchAnswered());
 
                 // Cancel keeps the window and both servers.
                 Ui.Later(window.Close);
@@ -38,7 +39,9 @@ namespace CuttingLink.Tests
                 Assert.True(Ui.TcpServerRunning());
 
                 await Ui.CloseMain(window);
-                await Ui.Until(() => !Ui.TcpServerRunning() && UdpSearchServer.SearchServer("").Count == 0);
+                await Ui.Until(() => !Ui.TcpServerRunning());
+                await Task.Delay(300);
+                Assert.False(Ui.SearchAnswered());
             });
         }
 
@@ -51,7 +54,9 @@ namespace CuttingLink.Tests
                 Ui.SendMessage(window, 0x11);
                 Ui.Later(window.Close);
                 await Ui.Until(() => window.IsDisposed, 5000);
-                await Ui.Until(() => !Ui.TcpServerRunning() && UdpSearchServer.SearchServer("").Count == 0);
+                await Ui.Until(() => !Ui.TcpServerRunning());
+                await Task.Delay(300);
+                Assert.False(Ui.SearchAnswered());
             });
         }
 

@@ -16,40 +16,25 @@ namespace CuttingLink.Tests
     [Collection("App")]
     public class SearchTests
     {
-        /// <summary>
-        /// Runs test while a search responder runs on this machine.
-        /// </summary>
-        private static void WithResponder(Action test)
-        {
-            UdpSearchServer responder = new UdpSearchServer();
-            responder.UDPServer_Start();
-            try
-            {
-                Stopwatch watch = Stopwatch.StartNew();
-                while (UdpSearchServer.SearchServer("").Count == 0 && watch.ElapsedMilliseconds < 10000)
-                {
-                    Thread.Sleep(50);
-                }
-                test();
-            }
-            finally
-            {
-                responder.UDPServer_Stop();
-                Ui.WaitForPortsFree();
-            }
-        }
-
         [Fact]
         public void SearchFindsThisMachineOnlyWhileAResponderRuns()
         {
             Assert.Empty(UdpSearchServer.SearchServer(""));
-            WithResponder(() =>
+            UdpSearchServer responder = new UdpSearchServer();
+            responder.UDPServer_Start();
+            try
             {
-                UdpSearchServer.ServerInfo found = UdpSearchServer.SearchServer("").Single();
+                Assert.True(Ui.SearchAnswered());
+                UdpSearchServer.ServerInfo found = Enumerable.Range(0, 10).SelectMany(_ => UdpSearchServer.SearchServer("127.0.0.1")).First();
                 Assert.Equal(Environment.MachineName, found.PCName);
                 Assert.Equal("127.0.0.1", found.IP);
-                Assert.Equal(Environment.MachineName, UdpSearchServer.SearchServer("127.0.0.1").Single().PCName);
-            });
+            }
+            finally
+            {
+                responder.UDPServer_Stop();
+            }
+            Thread.Sleep(300);
+            Assert.False(Ui.SearchAnswered());
         }
 
         [Fact]
@@ -128,49 +113,55 @@ namespace CuttingLink.Tests
         {
             Settings.Default.Operation_Server = false;
             Settings.Default.Disp_InitialForm = true;
-            WithResponder(() => Ui.Run(async () =>
+            using (new PromptResponder())
             {
-                Ui.Later(() => new InitialSettingDialog().ShowDialog());
-                InitialSettingDialog dialog = await Ui.Ready<InitialSettingDialog>();
-                Assert.True(Ui.Find<RadioButton>(dialog, "radio_Client").Checked);
-                Ui.Find<RadioButton>(dialog, "radio_Server").Checked = true;
-                Button ok = Ui.Find<Button>(dialog, "BTN_OK");
+                Ui.Run(async () =>
+                {
+                    Ui.Later(() => new InitialSettingDialog().ShowDialog());
+                    InitialSettingDialog dialog = await Ui.Ready<InitialSettingDialog>();
+                    Assert.True(Ui.Find<RadioButton>(dialog, "radio_Client").Checked);
+                    Ui.Find<RadioButton>(dialog, "radio_Server").Checked = true;
+                    Button ok = Ui.Find<Button>(dialog, "BTN_OK");
 
-                Assert.Equal("Confirmation", await Ui.Click(ok, DialogResult.Cancel));
-                Assert.True(dialog.Visible);
-                Assert.False(Settings.Default.Operation_Server);
-                Assert.True(Settings.Default.Disp_InitialForm);
+                    Assert.Equal("Confirmation", await Ui.Click(ok, DialogResult.Cancel));
+                    Assert.True(dialog.Visible);
+                    Assert.False(Settings.Default.Operation_Server);
+                    Assert.True(Settings.Default.Disp_InitialForm);
 
-                Assert.Equal("Confirmation", await Ui.Click(ok, DialogResult.OK));
-                await Ui.Until(() => !dialog.Visible);
-                Assert.True(Settings.Default.Operation_Server);
-                Assert.False(Settings.Default.Disp_InitialForm);
-            }));
+                    Assert.Equal("Confirmation", await Ui.Click(ok, DialogResult.OK));
+                    await Ui.Until(() => !dialog.Visible);
+                    Assert.True(Settings.Default.Operation_Server);
+                    Assert.False(Settings.Default.Disp_InitialForm);
+                });
+            }
         }
 
         [Fact]
         public void ConnectionSettingsStoreTheChosenServerForTheClientWindow()
         {
-            WithResponder(() => Ui.Run(async () =>
+            using (new PromptResponder())
             {
-                // No server is set, so the connection destination settings open by themselves.
-                CuttingDataManager window = new CuttingDataManager(false);
-                Ui.Later(window.Show);
-                DataAccessSettingsDialog access = await Ui.Ready<DataAccessSettingsDialog>();
-                ListView servers = Ui.Find<ListView>(access, "listView_ServerList");
-                Assert.Equal(new[] { Environment.MachineName, "127.0.0.1" }, Ui.Rows(servers).Single());
+                Ui.Run(async () =>
+                {
+                    // No server is set, so the connection destination settings open by themselves.
+                    CuttingDataManager window = new CuttingDataManager(false);
+                    Ui.Later(window.Show);
+                    DataAccessSettingsDialog access = await Ui.Ready<DataAccessSettingsDialog>();
+                    ListView servers = Ui.Find<ListView>(access, "listView_ServerList");
+                    Assert.Equal(new[] { Environment.MachineName, "127.0.0.1" }, Ui.Rows(servers).Single());
 
-                Ui.Find<TextBox>(access, "textBox_IPAddress").Text = "127.0.0.1";
-                Ui.Find<Button>(access, "button_ReNew").PerformClick();
-                Assert.Equal(new[] { Environment.MachineName, "127.0.0.1" }, Ui.Rows(servers).Single());
+                    Ui.Find<TextBox>(access, "textBox_IPAddress").Text = "127.0.0.1";
+                    Ui.Find<Button>(access, "button_ReNew").PerformClick();
+                    Assert.Equal(new[] { Environment.MachineName, "127.0.0.1" }, Ui.Rows(servers).Single());
 
-                servers.Items[0].Selected = true;
-                await Ui.CloseDialog(access, "button_OK", window);
-                Assert.Equal(Environment.MachineName, Ui.Find<TextBox>(window, "textBox_PCName").Text);
-                Assert.Equal("127.0.0.1", Ui.Find<TextBox>(window, "textBox_IP").Text);
-                Assert.Equal(Ui.TcpPort.ToString(), Ui.Find<TextBox>(window, "textBox_Port").Text);
-                await Ui.CloseMain(window);
-            }));
+                    servers.Items[0].Selected = true;
+                    await Ui.CloseDialog(access, "button_OK", window);
+                    Assert.Equal(Environment.MachineName, Ui.Find<TextBox>(window, "textBox_PCName").Text);
+                    Assert.Equal("127.0.0.1", Ui.Find<TextBox>(window, "textBox_IP").Text);
+                    Assert.Equal(Ui.TcpPort.ToString(), Ui.Find<TextBox>(window, "textBox_Port").Text);
+                    await Ui.CloseMain(window);
+                });
+            }
         }
     }
 }

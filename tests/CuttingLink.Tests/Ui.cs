@@ -368,6 +368,16 @@ namespace CuttingLink.Tests
         }
 
         /// <summary>
+        /// True when a server answers the program's search. The search waits 100 ms and a
+        /// responder looks for requests every 100 ms, so one search can miss it: this asks ten
+        /// times.
+        /// </summary>
+        public static bool SearchAnswered()
+        {
+            return Enumerable.Range(0, 10).Any(_ => Communication.UdpSearchServer.SearchServer("").Count > 0);
+        }
+
+        /// <summary>
         /// After a failure, ends the session as the system would, so the servers stop.
         /// </summary>
         private static void CloseAll()
@@ -432,6 +442,45 @@ namespace CuttingLink.Tests
         public void Dispose()
         {
             client.Close();
+        }
+    }
+
+    /// <summary>
+    /// A search responder on this machine that answers at once, for a window that searches only
+    /// once (see Ui.SearchAnswered).
+    /// </summary>
+    internal class PromptResponder : IDisposable
+    {
+        private readonly UdpClient udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, Communication.UdpSearchServer.BROADCASE_PORT));
+
+        public PromptResponder()
+        {
+            byte[] reply = Encoding.UTF8.GetBytes(Communication.UdpSearchServer.SEARCH_SERVER_RETURN_MSG + Environment.MachineName);
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        IPEndPoint from = null;
+                        if (Encoding.UTF8.GetString(udp.Receive(ref from)).StartsWith(Communication.UdpSearchServer.SEARCH_SERVER_MSG))
+                        {
+                            udp.Send(reply, reply.Length, from);
+                        }
+                    }
+                }
+                catch (Exception)
+                {
+                    // Closed.
+                }
+            });
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        public void Dispose()
+        {
+            udp.Close();
         }
     }
 }
