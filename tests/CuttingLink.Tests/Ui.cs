@@ -393,7 +393,8 @@ namespace CuttingLink.Tests
         }
 
         /// <summary>
-        /// Waits until the servers of a closed window have let go of their ports.
+        /// Waits until the TCP server of a closed window has let go of its port. (Mono binds UDP
+        /// ports with address reuse, so the search port needs no such wait.)
         /// </summary>
         public static void WaitForPortsFree()
         {
@@ -402,7 +403,6 @@ namespace CuttingLink.Tests
             {
                 try
                 {
-                    new UdpClient(Communication.UdpSearchServer.BROADCASE_PORT).Close();
                     TcpListener listener = new TcpListener(IPAddress.Any, TcpPort);
                     listener.Start();
                     listener.Stop();
