@@ -163,6 +163,7 @@ namespace CuttingLink.Tests
                 await Ui.Until(() => Settings.Default.Disp_MaxCutData == 1000);
                 Assert.True(Settings.Default.Operation_Server);
                 Assert.True(Settings.Default.Disp_InitialForm);
+                Assert.Equal("127.0.0.1", Settings.Default.Search_BroadcastAddress);
                 await Ui.CloseMain(window);
             });
         }

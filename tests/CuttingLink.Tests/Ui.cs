@@ -26,12 +26,14 @@ namespace CuttingLink.Tests
     }
 
     /// <summary>
-    /// Points the server search at this machine, so no test sends a broadcast.
+    /// Points the server search at this machine, so no test sends a broadcast; again whenever the
+    /// settings are loaded anew, as after Initial Settings Reset.
     /// </summary>
     public class AppFixture
     {
         public AppFixture()
         {
+            Settings.Default.SettingsLoaded += (s, e) => Settings.Default["Search_BroadcastAddress"] = "127.0.0.1";
             Settings.Default["Search_BroadcastAddress"] = "127.0.0.1";
             Assert.Equal("127.0.0.1", Settings.Default.Search_BroadcastAddress);
         }
@@ -69,7 +71,7 @@ namespace CuttingLink.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
-            ready.Wait();
+            Assert.True(ready.Wait(30000), "the windows' thread did not start");
             return context;
         });
 
@@ -428,6 +430,7 @@ namespace CuttingLink.Tests
         public TcpSession()
         {
             client.Connect(IPAddress.Loopback, Ui.TcpPort);
+            client.ReceiveTimeout = 20000;
             stream = client.GetStream();
             reader = new StreamReader(stream, Encoding.UTF8);
         }
