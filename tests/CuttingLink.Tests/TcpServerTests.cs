@@ -13,6 +13,7 @@ namespace CuttingLink.Tests
     {
         private static void WithServer(bool serverMode, System.Action<TcpSession> requests)
         {
+            Ui.WaitForPortsFree();
             CuttingDataOutputControlWrapper wrapper = new CuttingDataOutputControlWrapper(serverMode, new Dictionary<string, string>(), new Dictionary<string, string>(), "1.0.0");
             CTcpServer server = new CTcpServer(wrapper, false);
             try

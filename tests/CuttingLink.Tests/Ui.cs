@@ -395,8 +395,8 @@ namespace CuttingLink.Tests
         }
 
         /// <summary>
-        /// Waits until the TCP server of a closed window has let go of its port. (Mono binds UDP
-        /// ports with address reuse, so the search port needs no such wait.)
+        /// Waits until the TCP server of a closed window, or any other, has let go of its port.
+        /// (Mono binds UDP ports with address reuse, so the search port needs no such wait.)
         /// </summary>
         public static void WaitForPortsFree()
         {
@@ -415,6 +415,7 @@ namespace CuttingLink.Tests
                     Thread.Sleep(100);
                 }
             }
+            throw new TimeoutException("port " + TcpPort + " stays in use");
         }
     }
 
