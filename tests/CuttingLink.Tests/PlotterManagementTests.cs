@@ -38,14 +38,14 @@ namespace CuttingLink.Tests
                 CuttingDataManager window = await Ui.StartMain(true);
                 PlotterManagementDialog dialog = await Open(window);
                 ListView available = Ui.Find<ListView>(dialog, "listView2");
-                Assert.Equal(new[] { "CE7000 60", "CE8000 100", "CE7000 130", "CE8000 60" }, Ui.Column(available, 2));
+                Assert.Equal(new[] { "ModelA 60", "ModelB 100", "ModelA 130", "ModelB 60" }, Ui.Column(available, 2));
                 Assert.Equal(new[] { "Serial", "Serial", "TCPIP", "TCPIP" }, Ui.Column(available, 1));
 
                 TextBox address = Ui.Find<TextBox>(dialog, "textBox_IPAddress");
                 Button update = Ui.Find<Button>(dialog, "Btn_ReNew");
                 address.Text = "127.0.0.3";
                 update.PerformClick();
-                Assert.Equal(new[] { "CE8000", "TCPIP", "CE8000 60", "127.0.0.3" }, Ui.Rows(available).Single());
+                Assert.Equal(new[] { "ModelB", "TCPIP", "ModelB 60", "127.0.0.3" }, Ui.Rows(available).Single());
 
                 // The device at 127.0.0.4 answers, but its firmware is too old.
                 address.Text = "127.0.0.4";
@@ -77,7 +77,7 @@ namespace CuttingLink.Tests
                 Assert.Empty(registered.Items);
 
                 Assert.Equal("Confirmation", await Add(dialog, "A", 0, DialogResult.OK));
-                Assert.Equal(new[] { "1", "A", "CE7000", "Serial", "CE7000 60", "" }, Ui.Rows(registered).Single());
+                Assert.Equal(new[] { "1", "A", "ModelA", "Serial", "ModelA 60", "" }, Ui.Rows(registered).Single());
                 Assert.Equal("", Ui.Find<TextBox>(dialog, "textBox_PlotterName").Text);
 
                 // The name is in use; then the device is registered.
@@ -117,8 +117,8 @@ namespace CuttingLink.Tests
 
                 await Ui.CloseDialog(dialog, "FormClose", window);
                 ListView devices = Ui.Find<ListView>(window, "listView2");
-                Assert.Equal(new[] { "1", "P2", "CE7000", "TCPIP", "CE7000 130", "127.0.0.2" }, Ui.Rows(devices)[0]);
-                Assert.Equal(new[] { "2", "P3", "CE8000", "TCPIP", "CE8000 60", "127.0.0.3" }, Ui.Rows(devices)[1]);
+                Assert.Equal(new[] { "1", "P2", "ModelA", "TCPIP", "ModelA 130", "127.0.0.2" }, Ui.Rows(devices)[0]);
+                Assert.Equal(new[] { "2", "P3", "ModelB", "TCPIP", "ModelB 60", "127.0.0.3" }, Ui.Rows(devices)[1]);
                 Assert.Equal(2, devices.Items.Count);
 
                 // Reopened, the dialog shows what was saved.

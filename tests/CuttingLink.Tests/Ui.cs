@@ -71,7 +71,9 @@ namespace CuttingLink.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
-            Assert.True(ready.Wait(30000), "the windows' thread did not start");
+            // No limit of its own: a slow first start may take its time; one that never comes is
+            // stopped and named by the run's hang limit (--blame-hang-timeout in .ci/run).
+            ready.Wait();
             return context;
         });
 
