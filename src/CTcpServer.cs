@@ -340,7 +340,12 @@ namespace CuttingLink
                         mStrRetMsg[0] = ret.ToString();
                     }
                 }
-              
+                else
+                {
+                    mStrRetMsg = new string[1];
+                    mStrRetMsg[0] = false.ToString();
+                }
+
                 mNextState = StateType.SEND;
             }
             catch (Exception)
@@ -421,6 +426,11 @@ namespace CuttingLink
                     mListener.Stop();
                 }
                 mListener = null;
+                // 接続中のクライアントも閉じる
+                if (mClient != null)
+                {
+                    mClient.Close();
+                }
                 if (mMsgDisp)
                 {
                     Console.WriteLine("Listenerを閉じました。");

@@ -46,6 +46,13 @@ namespace CuttingLink
         public void UDPServer_Stop()
         {
             RunningFlg = false;
+
+            // 受信スレッドの終了を待ち、再び起動できるようにする
+            if (threadUDPReceiver != null)
+            {
+                threadUDPReceiver.Join();
+                threadUDPReceiver = null;
+            }
         }
 
         /// <summary>
@@ -60,7 +67,17 @@ namespace CuttingLink
         /// </summary>
         private void UDPReceiver()
         {
-            UdpClient udpClient = new UdpClient(BROADCASE_PORT);
+            UdpClient udpClient;
+            try
+            {
+                udpClient = new UdpClient(BROADCASE_PORT);
+            }
+            catch
+            {
+                // ポート使用中などで受信できない場合は停止状態にする
+                RunningFlg = false;
+                return;
+            }
 
             IPEndPoint sendIPEndPoint = null;
 
@@ -103,10 +120,11 @@ namespace CuttingLink
 
             // バイト列を作成
             byte[] senddMsgByte = Encoding.UTF8.GetBytes(SEARCH_SERVER_MSG);
+            UdpClient client = null;
 
             try
             {
-                UdpClient client = new UdpClient();
+                client = new UdpClient();
                 client.EnableBroadcast = true;
 
                 // 送信先IPアドレス
@@ -124,8 +142,8 @@ namespace CuttingLink
                 // データを送信
                 client.Send(senddMsgByte, senddMsgByte.Length, ep);
 
-                // レスポンス待ち
-                Thread.Sleep(100);
+                // レスポンス待ち(サーバーは100ms毎に受信を確認するため、その間隔より長く待つ)
+                Thread.Sleep(500);
 
                 IPEndPoint remoteEP = null;
                 // 最大ループ回数：128回
@@ -162,7 +180,10 @@ namespace CuttingLink
             }
             catch (Exception)
             {
-
+                if (client != null)
+                {
+                    client.Close();
+                }
             }
 
             return retList;

@@ -302,6 +302,12 @@ namespace CuttingLink.Communication
                 }
                 listener = null;
 
+                // 接続中のクライアントも閉じる
+                if ( client != null )
+                {
+                    TcpDataServer.ServerHelper.CloseClient( client );
+                }
+
                 if ( showMessage )
                 {
                     TcpDataServer.ServerHelper.LogListenerClosed( "Listenerを閉じました。" );

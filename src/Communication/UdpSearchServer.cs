@@ -40,7 +40,17 @@ namespace CuttingLink.Communication
         // UDPブロードキャスト受信用スレッド
         private void ReceiveThread()
         {
-            System.Net.Sockets.UdpClient udpClient = new System.Net.Sockets.UdpClient( BROADCASE_PORT );
+            System.Net.Sockets.UdpClient udpClient;
+            try
+            {
+                udpClient = new System.Net.Sockets.UdpClient( BROADCASE_PORT );
+            }
+            catch ( System.Exception )
+            {
+                // ポート使用中などで受信できない場合は停止状態にする
+                threadRunning = false;
+                return;
+            }
             System.Net.IPEndPoint remoteEndPoint = null;
 
             while ( threadRunning )
@@ -78,10 +88,11 @@ namespace CuttingLink.Communication
             System.Collections.Generic.List<UdpSearchServer.ServerInfo> result = new System.Collections.Generic.List<UdpSearchServer.ServerInfo>();
 
             byte[] message = UdpSearchServer.SearchHelper.EncodeString( UdpSearchServer.SearchHelper.GetEncodingForSend(), SEARCH_SERVER_MSG );
+            System.Net.Sockets.UdpClient udpClient = null;
 
             try
             {
-                System.Net.Sockets.UdpClient udpClient = new System.Net.Sockets.UdpClient();
+                udpClient = new System.Net.Sockets.UdpClient();
                 UdpSearchServer.SearchHelper.EnableBroadcast( udpClient, true );
 
                 // ブロードキャスト用IPアドレス
@@ -98,7 +109,8 @@ namespace CuttingLink.Communication
                 System.Net.IPEndPoint endPoint = new System.Net.IPEndPoint( address, BROADCASE_PORT );
                 UdpSearchServer.SearchHelper.SendBroadcast( udpClient, message, message.Length, endPoint );
 
-                UdpSearchServer.SearchHelper.SleepForMilliseconds( 100 );
+                // サーバーは100ms毎に受信を確認するため、その間隔より長く返事を待つ
+                UdpSearchServer.SearchHelper.SleepForMilliseconds( 500 );
 
                 System.Net.IPEndPoint remoteEndPoint = null;
                 for ( int i = 0 ; i < 128 ; ++i )
@@ -128,6 +140,11 @@ namespace CuttingLink.Communication
             }
             catch ( System.Exception )
             {
+                // UDPクライアント破棄
+                if ( udpClient != null )
+                {
+                    UdpSearchServer.SearchHelper.CloseSearchClient( udpClient );
+                }
             }
 
             return result;
@@ -320,6 +337,13 @@ namespace CuttingLink.Communication
             {
                 // スレッド動作状態をstopへ変更
                 ( ( UdpSearchServer )server ).threadRunning = false;
+
+                // 受信スレッドの終了を待ち、再び起動できるようにする
+                if ( ( ( UdpSearchServer )server ).receiveThread != null )
+                {
+                    ( ( UdpSearchServer )server ).receiveThread.Join();
+                    ( ( UdpSearchServer )server ).receiveThread = null;
+                }
             }
 
     internal static bool IsServerRunning( object server )

@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -21,20 +23,40 @@ namespace CuttingLink.Tests
         {
             Assert.Empty(UdpSearchServer.SearchServer(""));
             UdpSearchServer responder = new UdpSearchServer();
-            responder.UDPServer_Start();
-            try
+            // Started, stopped and started again: it answers each time it runs.
+            for (int run = 0; run < 2; run++)
             {
-                Assert.True(Ui.SearchAnswered());
-                UdpSearchServer.ServerInfo found = Enumerable.Range(0, 10).SelectMany(_ => UdpSearchServer.SearchServer("127.0.0.1")).First();
-                Assert.Equal(Environment.MachineName, found.PCName);
-                Assert.Equal("127.0.0.1", found.IP);
+                responder.UDPServer_Start();
+                try
+                {
+                    // Once its port is open, a single search finds it, though it looks for requests
+                    // only every 100 ms.
+                    Assert.True(SpinWait.SpinUntil(Ui.SearchAnswered, 10000));
+                    UdpSearchServer.ServerInfo found = Assert.Single(UdpSearchServer.SearchServer("127.0.0.1"));
+                    Assert.Equal(Environment.MachineName, found.PCName);
+                    Assert.Equal("127.0.0.1", found.IP);
+                    Assert.Equal("127.0.0.1", Assert.Single(CUdpServer.SearchServer("127.0.0.1")).IP);
+                }
+                finally
+                {
+                    responder.UDPServer_Stop();
+                }
+                Assert.False(Ui.SearchAnswered());
             }
-            finally
+        }
+
+        [Fact]
+        public void RespondersStopWhenTheSearchPortIsTaken()
+        {
+            using (Socket holder = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp) { ExclusiveAddressUse = true })
             {
-                responder.UDPServer_Stop();
+                holder.Bind(new IPEndPoint(IPAddress.Any, UdpSearchServer.BROADCASE_PORT));
+                UdpSearchServer responder = new UdpSearchServer();
+                CUdpServer other = new CUdpServer();
+                responder.UDPServer_Start();
+                other.UDPServer_Start();
+                Assert.True(SpinWait.SpinUntil(() => !responder.IsUDPServerRunning() && !other.IsUDPServerRunning(), 10000));
             }
-            Thread.Sleep(300);
-            Assert.False(Ui.SearchAnswered());
         }
 
         [Fact]

@@ -372,13 +372,11 @@ namespace CuttingLink.Tests
         }
 
         /// <summary>
-        /// True when a server answers the program's search. The search waits 100 ms and a
-        /// responder looks for requests every 100 ms, so one search can miss it: this asks ten
-        /// times.
+        /// True when a server answers the program's search.
         /// </summary>
         public static bool SearchAnswered()
         {
-            return Enumerable.Range(0, 10).Any(_ => Communication.UdpSearchServer.SearchServer("").Count > 0);
+            return Communication.UdpSearchServer.SearchServer("").Count > 0;
         }
 
         /// <summary>
@@ -452,8 +450,8 @@ namespace CuttingLink.Tests
     }
 
     /// <summary>
-    /// A search responder on this machine that answers at once, for a window that searches only
-    /// once (see Ui.SearchAnswered).
+    /// A search responder on this machine that answers at once, for a window that searches
+    /// while no server window runs.
     /// </summary>
     internal class PromptResponder : IDisposable
     {
