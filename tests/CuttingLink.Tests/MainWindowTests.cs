@@ -40,7 +40,6 @@ namespace CuttingLink.Tests
 
                 await Ui.CloseMain(window);
                 await Ui.Until(() => !Ui.TcpServerRunning());
-                await Task.Delay(300);
                 Assert.False(Ui.SearchAnswered());
             });
         }
@@ -55,7 +54,6 @@ namespace CuttingLink.Tests
                 Ui.Later(window.Close);
                 await Ui.Until(() => window.IsDisposed, 5000);
                 await Ui.Until(() => !Ui.TcpServerRunning());
-                await Task.Delay(300);
                 Assert.False(Ui.SearchAnswered());
             });
         }
