@@ -162,15 +162,12 @@ namespace CuttingLink
                     // 受信データをstringに変換
                     String receiveMsg = System.Text.Encoding.UTF8.GetString(getData);
 
-                    string tmp = "";
-
                     // 要求されているサーバー機能かチェック
                     if (receiveMsg.IndexOf(SEARCH_SERVER_RETURN_MSG) == 0)
                     {
-                        tmp = receiveMsg.Substring(SEARCH_SERVER_RETURN_MSG.Length);
                         // 返信分列を作成
                         ServerInfo info = new ServerInfo();
-                        info.PCName = tmp;
+                        info.PCName = receiveMsg.Substring(SEARCH_SERVER_RETURN_MSG.Length);
                         info.IP = remoteEP.Address.ToString();
                         retList.Add(info);
                     }

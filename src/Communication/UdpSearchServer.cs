@@ -22,19 +22,44 @@ namespace CuttingLink.Communication
         // UDPサーバー起動
         public void UDPServer_Start()
         {
-            UdpSearchServer.SearchHelper.StartServerThread( this );
+            try
+            {
+                // まだUDPサーバーが起動していない場合のみ起動
+                if ( receiveThread == null )
+                {
+                    // スレッド動作状態を稼働中へ変更
+                    threadRunning = true;
+
+                    // スレッドインスタンスの作成
+                    receiveThread = new System.Threading.Thread( new System.Threading.ThreadStart( ReceiveThread ) );
+
+                    // 受信スレッド開始
+                    receiveThread.Start();
+                }
+            }
+            catch
+            {
+            }
         }
 
         // UDPサーバー停止
         public void UDPServer_Stop()
         {
-            UdpSearchServer.SearchHelper.StopServerFlag( this );
+            // スレッド動作状態をstopへ変更
+            threadRunning = false;
+
+            // 受信スレッドの終了を待ち、再び起動できるようにする
+            if ( receiveThread != null )
+            {
+                receiveThread.Join();
+                receiveThread = null;
+            }
         }
 
         // UDPサーバー起動状態確認
         public bool IsUDPServerRunning()
         {
-            return UdpSearchServer.SearchHelper.IsServerRunning( this );
+            return threadRunning;
         }
 
         // UDPブロードキャスト受信用スレッド
@@ -58,16 +83,16 @@ namespace CuttingLink.Communication
                 try
                 {
                     // データが受信済みか確認
-                    if ( UdpSearchServer.SearchHelper.GetAvailableBytes( udpClient ) > 0 )
+                    if ( udpClient.Available > 0 )
                     {
                         // データを受信
-                        byte[] received = UdpSearchServer.SearchHelper.ReceiveDatagram( udpClient, ref remoteEndPoint );
+                        byte[] received = udpClient.Receive( ref remoteEndPoint );
 
                         // UDPサーバー探索メッセージが送られてきているか確認し、送られてきていればクライアントに自分のPC名を返す
-                        if ( UdpSearchServer.SearchHelper.IndexOfString( UdpSearchServer.SearchHelper.DecodeString( UdpSearchServer.SearchHelper.GetReceiveEncoding(), received ), SEARCH_SERVER_MSG ) == 0 )
+                        if ( System.Text.Encoding.UTF8.GetString( received ).IndexOf( SEARCH_SERVER_MSG ) == 0 )
                         {
                             // 要求送り主に返事を送る
-                            UdpSearchServer.SearchHelper.SendReply( udpClient, replyMessage, replyMessage.Length, remoteEndPoint );
+                            udpClient.Send( replyMessage, replyMessage.Length, remoteEndPoint );
                         }
                     }
                 }
@@ -75,75 +100,72 @@ namespace CuttingLink.Communication
                 {
                 }
 
-                UdpSearchServer.SearchHelper.Sleep( 100 );
+                System.Threading.Thread.Sleep( 100 );
             }
 
             // UDPクライアント破棄
-            UdpSearchServer.SearchHelper.CloseUdpClient( udpClient );
+            udpClient.Close();
         }
 
         // サーバー探索
-        public static System.Collections.Generic.List<UdpSearchServer.ServerInfo> SearchServer( string ipAddress = "" )
+        public static System.Collections.Generic.List<ServerInfo> SearchServer( string ipAddress = "" )
         {
-            System.Collections.Generic.List<UdpSearchServer.ServerInfo> result = new System.Collections.Generic.List<UdpSearchServer.ServerInfo>();
+            System.Collections.Generic.List<ServerInfo> result = new System.Collections.Generic.List<ServerInfo>();
 
-            byte[] message = UdpSearchServer.SearchHelper.EncodeString( UdpSearchServer.SearchHelper.GetEncodingForSend(), SEARCH_SERVER_MSG );
+            byte[] message = System.Text.Encoding.UTF8.GetBytes( SEARCH_SERVER_MSG );
             System.Net.Sockets.UdpClient udpClient = null;
 
             try
             {
                 udpClient = new System.Net.Sockets.UdpClient();
-                UdpSearchServer.SearchHelper.EnableBroadcast( udpClient, true );
+                udpClient.EnableBroadcast = true;
 
-                // ブロードキャスト用IPアドレス
-                System.Net.IPAddress address = ( System.Net.IPAddress )UdpSearchServer.SearchHelper.GetBroadcastAddress();
+                // ブロードキャスト用IPアドレス(設定 Search_BroadcastAddress、既定値は「255.255.255.255」)
+                System.Net.IPAddress address = System.Net.IPAddress.Parse( CuttingLink.Properties.Settings.Default.Search_BroadcastAddress );
 
                 // 送信先IPアドレス指定がある場合は「255.255.255.255」宛ではなく、指定IPアドレス宛にUDP送信する
-                if ( UdpSearchServer.SearchHelper.IsNotEqual( ipAddress, "" ) )
+                if ( ipAddress != "" )
                 {
-                    UdpSearchServer.SearchHelper.SetBroadcastFlag( udpClient, false );
-                    address = ( System.Net.IPAddress )UdpSearchServer.SearchHelper.ParseAddress( ipAddress );
+                    udpClient.EnableBroadcast = false;
+                    address = System.Net.IPAddress.Parse( ipAddress );
                 }
 
                 // UDPパケット送信宛先（送信先IPアドレスとポート番号を指定）
                 System.Net.IPEndPoint endPoint = new System.Net.IPEndPoint( address, BROADCASE_PORT );
-                UdpSearchServer.SearchHelper.SendBroadcast( udpClient, message, message.Length, endPoint );
+                udpClient.Send( message, message.Length, endPoint );
 
                 // サーバーは100ms毎に受信を確認するため、その間隔より長く返事を待つ
-                UdpSearchServer.SearchHelper.SleepForMilliseconds( 500 );
+                System.Threading.Thread.Sleep( 500 );
 
                 System.Net.IPEndPoint remoteEndPoint = null;
                 for ( int i = 0 ; i < 128 ; ++i )
                 {
-                    if ( UdpSearchServer.SearchHelper.GetAvailableDatagrams( udpClient ) <= 0 )
+                    if ( udpClient.Available <= 0 )
                     {
                         break;
                     }
 
                     // サーバーからの返事を受信
-                    byte[] replyBytes = UdpSearchServer.SearchHelper.ReceiveFromEndpoint( udpClient, ref remoteEndPoint );
-                    string reply = UdpSearchServer.SearchHelper.DecodeReply( UdpSearchServer.SearchHelper.GetEncodingForReceive(), replyBytes );
-                    string pcName = "";
-                    if ( UdpSearchServer.SearchHelper.FindReplyPrefix( reply, SEARCH_SERVER_RETURN_MSG ) == 0 )
+                    byte[] replyBytes = udpClient.Receive( ref remoteEndPoint );
+                    string reply = System.Text.Encoding.UTF8.GetString( replyBytes );
+                    if ( reply.IndexOf( SEARCH_SERVER_RETURN_MSG ) == 0 )
                     {
-                        pcName = UdpSearchServer.SearchHelper.SubstringFrom( reply, UdpSearchServer.SearchHelper.GetReplyLength( SEARCH_SERVER_RETURN_MSG ) );
-
-                        UdpSearchServer.ServerInfo info = new UdpSearchServer.ServerInfo();
-                        info.PCName = pcName;
-                        info.IP = UdpSearchServer.SearchHelper.ConcatObjects( UdpSearchServer.SearchHelper.GetEndpointAddressObject( remoteEndPoint ) );
+                        ServerInfo info = new ServerInfo();
+                        info.PCName = reply.Substring( SEARCH_SERVER_RETURN_MSG.Length );
+                        info.IP = remoteEndPoint.Address.ToString();
                         result.Add( info );
                     }
                 }
 
                 // UDPクライアント破棄
-                UdpSearchServer.SearchHelper.CloseSearchClient( udpClient );
+                udpClient.Close();
             }
             catch ( System.Exception )
             {
                 // UDPクライアント破棄
                 if ( udpClient != null )
                 {
-                    UdpSearchServer.SearchHelper.CloseSearchClient( udpClient );
+                    udpClient.Close();
                 }
             }
 
@@ -160,196 +182,6 @@ namespace CuttingLink.Communication
 
             // IPアドレス
             public string IP;
-        }
-
-        // Utility
-        internal class SearchHelper
-        {
-            public SearchHelper()
-            {
-
-            }
-
-    internal static void StartThread( object thread )
-            {
-                ((System.Threading.Thread)thread).Start();
-            }
-
-    internal static int GetAvailableBytes( object udpClient )
-            {
-                return ( ( System.Net.Sockets.UdpClient )udpClient ).Available;
-            }
-
-    internal static byte[] ReceiveDatagram( object udpClient, ref System.Net.IPEndPoint remoteEndPoint )
-            {
-                return ( ( System.Net.Sockets.UdpClient )udpClient ).Receive( ref remoteEndPoint );
-            }
-
-    internal static object GetReceiveEncoding()
-            {
-                return System.Text.Encoding.UTF8;
-            }
-
-    internal static string DecodeString( object encoding, byte[] bytes )
-            {
-                return ((System.Text.Encoding)encoding).GetString(bytes);
-            }
-
-    internal static int IndexOfString( object text, string value )
-            {
-                return ((string)text).IndexOf(value);
-            }
-
-    internal static int SendReply( object udpClient, byte[] datagram, int bytes, object endPoint )
-            {
-                return ((System.Net.Sockets.UdpClient)udpClient).Send(datagram,bytes,(System.Net.IPEndPoint)endPoint);
-            }
-
-    internal static void Sleep( int milliseconds )
-            {
-                System.Threading.Thread.Sleep(milliseconds);
-            }
-
-    internal static void CloseUdpClient( object udpClient )
-            {
-                ((System.Net.Sockets.UdpClient)udpClient).Close();
-            }
-
-    internal static object GetEncodingForSend()
-            {
-                return System.Text.Encoding.UTF8;
-            }
-
-    internal static byte[] EncodeString( object encoding, string text )
-            {
-                return ((System.Text.Encoding)encoding).GetBytes(text);
-            }
-
-    internal static void EnableBroadcast( object udpClient, bool value )
-            {
-                ( ( System.Net.Sockets.UdpClient )udpClient ).EnableBroadcast = value;
-            }
-
-    internal static object GetBroadcastAddress()
-            {
-                // 既定値は「255.255.255.255」(設定 Search_BroadcastAddress)
-                return System.Net.IPAddress.Parse( CuttingLink.Properties.Settings.Default.Search_BroadcastAddress );
-            }
-
-    internal static bool IsNotEqual( string first, string second )
-            {
-                return first != second;
-            }
-
-    internal static void SetBroadcastFlag( object udpClient, bool value )
-            {
-                ( ( System.Net.Sockets.UdpClient )udpClient ).EnableBroadcast = value;
-            }
-
-    internal static object ParseAddress( string ipAddress )
-            {
-                return System.Net.IPAddress.Parse(ipAddress);
-            }
-
-    internal static int SendBroadcast( object udpClient, byte[] datagram, int bytes, object endPoint )
-            {
-                return ( ( System.Net.Sockets.UdpClient )udpClient ).Send( datagram, bytes, ( System.Net.IPEndPoint )endPoint );
-            }
-
-    internal static void SleepForMilliseconds( int milliseconds )
-            {
-                System.Threading.Thread.Sleep(milliseconds);
-            }
-
-    internal static int GetAvailableDatagrams( object udpClient )
-            {
-                return ( ( System.Net.Sockets.UdpClient )udpClient ).Available;
-            }
-
-    internal static byte[] ReceiveFromEndpoint( object udpClient, ref System.Net.IPEndPoint remoteEndPoint )
-            {
-                return ( ( System.Net.Sockets.UdpClient )udpClient ).Receive( ref remoteEndPoint );
-            }
-
-    internal static object GetEncodingForReceive()
-            {
-                return System.Text.Encoding.UTF8;
-            }
-
-    internal static string DecodeReply( object encoding, byte[] bytes )
-            {
-                return ((System.Text.Encoding)encoding).GetString(bytes);
-            }
-
-    internal static int FindReplyPrefix( object text, string value )
-            {
-                return ((string)text).IndexOf(value);
-            }
-
-    internal static int GetReplyLength( object text )
-            {
-                return ((string)text).Length;
-            }
-
-    internal static string SubstringFrom( object text, int startIndex )
-            {
-                return ((string)text).Substring(startIndex);
-            }
-
-    internal static object GetEndpointAddressObject( object endPoint )
-            {
-                return ( ( System.Net.IPEndPoint )endPoint ).Address;
-            }
-
-    internal static string ConcatObjects( object value )
-            {
-                return value + "";
-            }
-
-    internal static void CloseSearchClient( object udpClient )
-            {
-                ( ( System.Net.Sockets.UdpClient )udpClient ).Close();
-            }
-
-    internal static void StartServerThread( object server )
-            {
-                try
-                {
-                    // まだUDPサーバーが起動していない場合のみ起動
-                    if ( ( ( UdpSearchServer )server ).receiveThread == null )
-                    {
-                        // スレッド動作状態を稼働中へ変更
-                        ( ( UdpSearchServer )server ).threadRunning = true;
-
-                        // スレッドインスタンスの作成
-                        ( ( UdpSearchServer )server ).receiveThread = new System.Threading.Thread( new System.Threading.ThreadStart( ( ( UdpSearchServer )server ).ReceiveThread ) );
-
-                        // 受信スレッド開始
-                        StartThread( ( ( UdpSearchServer )server ).receiveThread );
-                    }
-                }
-                catch
-                {
-                }
-            }
-
-    internal static void StopServerFlag( object server )
-            {
-                // スレッド動作状態をstopへ変更
-                ( ( UdpSearchServer )server ).threadRunning = false;
-
-                // 受信スレッドの終了を待ち、再び起動できるようにする
-                if ( ( ( UdpSearchServer )server ).receiveThread != null )
-                {
-                    ( ( UdpSearchServer )server ).receiveThread.Join();
-                    ( ( UdpSearchServer )server ).receiveThread = null;
-                }
-            }
-
-    internal static bool IsServerRunning( object server )
-            {
-                return ( ( UdpSearchServer )server ).threadRunning;
-            }
         }
     }
 }
