@@ -3,20 +3,20 @@ namespace CuttingLink.Communication
     // CuttingDataOutput制御クラス
     internal partial class TcpDataServer
     {
-        // Listenに使用するTCPポート番号
-        private const int ListenPort = 3;
+        // リトライ回数
+        private const int RetryCount = 3;
 
         // Clientとの通信におけるタイムアウト時間(秒)
         private const int CommunicationTimeout = 30;
 
-        // Clientとの通信部分で使用する文字列のエンコーディングを指定
-        private const int CommunicationEncoding = 48153;
+        // Listenに使用するTCPポート番号
+        private const int ListenPort = 48153;
 
         private System.Net.Sockets.TcpListener listener;
         private System.Net.Sockets.TcpClient client;
 
-        private TcpDataServer.ServerState currentState;
-        private TcpDataServer.ServerState nextState;
+        private ServerState currentState;
+        private ServerState nextState;
         private volatile bool running;
         private string[] requestItems;
         private string[] responseItems;
@@ -28,12 +28,12 @@ namespace CuttingLink.Communication
         {
             get
             {
-                return TcpDataServer.ServerHelper.GetRunning( this );
+                return running;
             }
 
             set
             {
-                TcpDataServer.ServerHelper.SetRunning( this, value );
+                running = value;
             }
         }
 
@@ -49,8 +49,8 @@ namespace CuttingLink.Communication
            
 
             // 遷移状態
-            currentState = TcpDataServer.ServerState.Listen;
-            nextState = TcpDataServer.ServerState.Listen;
+            currentState = ServerState.Listen;
+            nextState = ServerState.Listen;
 
             CtrlThread = true;
 
@@ -70,31 +70,31 @@ namespace CuttingLink.Communication
 
                     switch ( nextState )
                     {
-                        case TcpDataServer.ServerState.Listen:
+                        case ServerState.Listen:
                             StartListening();
                             break;
 
-                        case TcpDataServer.ServerState.WaitClient:
+                        case ServerState.WaitClient:
                             WaitForClient();
                             break;
 
-                        case TcpDataServer.ServerState.ReceiveRequest:
+                        case ServerState.ReceiveRequest:
                             ReceiveRequest();
                             break;
 
-                        case TcpDataServer.ServerState.ProcessRequest:
+                        case ServerState.ProcessRequest:
                             ProcessRequest();
                             break;
 
-                        case TcpDataServer.ServerState.SendResponse:
+                        case ServerState.SendResponse:
                             SendResponse();
                             break;
 
-                        case TcpDataServer.ServerState.Disconnect:
+                        case ServerState.Disconnect:
                             DisconnectClient();
                             break;
 
-                        case TcpDataServer.ServerState.Shutdown:
+                        case ServerState.Shutdown:
                             StopListening();
                             break;
                     }
@@ -118,19 +118,19 @@ namespace CuttingLink.Communication
                 int portNo = cuttingDataControl.GetCuttingDataOutputModel().ServerDataAccessPortNo;
 
                 // 待受け開始
-                listener = new System.Net.Sockets.TcpListener( ( System.Net.IPAddress )TcpDataServer.ServerHelper.GetAnyAddress(), portNo );
-                TcpDataServer.ServerHelper.StartListener( listener );
+                listener = new System.Net.Sockets.TcpListener( System.Net.IPAddress.Any, portNo );
+                listener.Start();
 
                 if ( showMessage )
                 {
-                    TcpDataServer.ServerHelper.LogListenStarted( "Listenを開始しました({0}:{1})。", TcpDataServer.ServerHelper.GetEndpointAddress( ( System.Net.IPEndPoint )TcpDataServer.ServerHelper.GetLocalEndpoint( listener ) ), TcpDataServer.ServerHelper.GetEndpointPort( ( System.Net.IPEndPoint )TcpDataServer.ServerHelper.GetLocalEndpointForLog( listener ) ) );
+                    System.Console.WriteLine( "Listenを開始しました({0}:{1})。", ( ( System.Net.IPEndPoint )listener.LocalEndpoint ).Address, ( ( System.Net.IPEndPoint )listener.LocalEndpoint ).Port );
                 }
 
-                nextState = TcpDataServer.ServerState.WaitClient;
+                nextState = ServerState.WaitClient;
             }
             catch ( System.Exception )
             {
-                nextState = TcpDataServer.ServerState.Shutdown;
+                nextState = ServerState.Shutdown;
             }
         }
 
@@ -142,31 +142,31 @@ namespace CuttingLink.Communication
                 try
                 {
                     // 接続ポーリング
-                    if ( TcpDataServer.ServerHelper.HasPendingClient( listener ) )
+                    if ( listener.Pending() )
                     {
                         // 要求のあったクライアントと接続
-                        client = ( System.Net.Sockets.TcpClient )TcpDataServer.ServerHelper.AcceptTcpClient2( listener );
+                        client = listener.AcceptTcpClient();
 
                         if ( showMessage )
                         {
-                            TcpDataServer.ServerHelper.LogClientConnected( "クライアント({0}:{1})と接続しました。", TcpDataServer.ServerHelper.GetRemoteAddress( ( System.Net.IPEndPoint )TcpDataServer.ServerHelper.GetRemoteEndPoint( TcpDataServer.ServerHelper.GetClientSocket( client ) ) ), TcpDataServer.ServerHelper.GetRemotePort( ( System.Net.IPEndPoint )TcpDataServer.ServerHelper.GetSocketRemoteEndPoint( TcpDataServer.ServerHelper.GetClientSocketHandle( client ) ) ) );
+                            System.Console.WriteLine( "クライアント({0}:{1})と接続しました。", ( ( System.Net.IPEndPoint )client.Client.RemoteEndPoint ).Address, ( ( System.Net.IPEndPoint )client.Client.RemoteEndPoint ).Port );
                         }
-                        nextState = TcpDataServer.ServerState.ReceiveRequest;
+                        nextState = ServerState.ReceiveRequest;
                         break;
                     }
                 }
                 catch ( System.Exception )
                 {
-                    nextState = TcpDataServer.ServerState.Disconnect;
+                    nextState = ServerState.Disconnect;
                 }
 
-                TcpDataServer.ServerHelper.Sleep( 100 );
+                System.Threading.Thread.Sleep( 100 );
             }
 
             if ( !CtrlThread )
             {
                 CtrlThread = true;
-                nextState = TcpDataServer.ServerState.Shutdown;
+                nextState = ServerState.Shutdown;
             }
         }
 
@@ -176,53 +176,53 @@ namespace CuttingLink.Communication
             try
             {
                 // ネットワークストリームの取得
-                System.Net.Sockets.NetworkStream stream = ( System.Net.Sockets.NetworkStream )TcpDataServer.ServerHelper.GetClientStream( client );
+                System.Net.Sockets.NetworkStream stream = client.GetStream();
 
                 // 受信タイムアウトを設定する
-                TcpDataServer.ServerHelper.SetReadTimeout( stream, 10000 );
+                stream.ReadTimeout = 10000;
 
                 // メッセージ受信
                 byte[] a_data = new byte[ 256 ];
-                System.Text.Encoding encoding = ( System.Text.Encoding )TcpDataServer.ServerHelper.GetUtf8Encoding();
+                System.Text.Encoding encoding = System.Text.Encoding.UTF8;
                 System.IO.MemoryStream memory = new System.IO.MemoryStream();
                 int a_dataSize = 0;
 
                 do
                 {
                     // クライアントから通知が来るまで待機（同期）
-                    a_dataSize = TcpDataServer.ServerHelper.ReadStream( stream, a_data, 0, a_data.Length );
+                    a_dataSize = stream.Read( a_data, 0, a_data.Length );
                     if ( a_dataSize == 0 )
                     {
                         if ( showMessage )
                         {
-                            TcpDataServer.ServerHelper.LogClientClosed( "クライアントが切断しました。" );
+                            System.Console.WriteLine( "クライアントが切断しました。" );
                         }
                         throw new System.Net.Sockets.SocketException();
                     }
 
                     // 受信データを保管
-                    TcpDataServer.ServerHelper.WriteStream( memory, a_data, 0, a_dataSize );
+                    memory.Write( a_data, 0, a_dataSize );
                 }
-                while ( TcpDataServer.ServerHelper.HasDataAvailable( stream ) || a_data[ a_dataSize - 1 ] != '\n' );
+                while ( stream.DataAvailable || a_data[ a_dataSize - 1 ] != '\n' );
 
                 // 文字列に変換、最後尾の改行を削除
-                string message = TcpDataServer.ServerHelper.DecodeBytes( encoding, TcpDataServer.ServerHelper.GetMemoryBuffer( memory ), 0, ( int )TcpDataServer.ServerHelper.GetStreamLength( memory ) );
-                TcpDataServer.ServerHelper.CloseStream( memory );
+                string message = encoding.GetString( memory.GetBuffer(), 0, ( int )memory.Length );
+                memory.Close();
 
-                message = TcpDataServer.ServerHelper.TrimEndString( message, new char[] { '\n' } );
+                message = message.TrimEnd( new char[] { '\n' } );
 
-                requestItems = TcpDataServer.ServerHelper.SplitString( message, new char[] { '?' } );
+                requestItems = message.Split( new char[] { '?' } );
 
                 if ( showMessage )
                 {
-                    TcpDataServer.ServerHelper.LogReceived( message );
+                    System.Console.WriteLine( message );
                 }
 
-                nextState = TcpDataServer.ServerState.ProcessRequest;
+                nextState = ServerState.ProcessRequest;
             }
             catch ( System.Exception )
             {
-                nextState = TcpDataServer.ServerState.Disconnect;
+                nextState = ServerState.Disconnect;
             }
         }
 
@@ -232,37 +232,37 @@ namespace CuttingLink.Communication
             try
             {
                 // ネットワークストリームの取得
-                System.Net.Sockets.NetworkStream stream = ( System.Net.Sockets.NetworkStream )TcpDataServer.ServerHelper.GetClientNetworkStream( client );
+                System.Net.Sockets.NetworkStream stream = client.GetStream();
 
                 // 送信タイムアウトを設定する
-                TcpDataServer.ServerHelper.SetWriteTimeout( stream, 10000 );
+                stream.WriteTimeout = 10000;
 
                 // 文字列をbyte配列に変換
-                System.Text.Encoding encoding = ( System.Text.Encoding )TcpDataServer.ServerHelper.GetEncoding();
+                System.Text.Encoding encoding = System.Text.Encoding.UTF8;
                 string message = "";
                 foreach ( string item in responseItems )
                 {
-                    if ( TcpDataServer.ServerHelper.GetStringLength( message ) > 0 )
+                    if ( message.Length > 0 )
                     {
-                        message = TcpDataServer.ServerHelper.ConcatString( message, "?" );
+                        message = message + "?";
                     }
-                    message = TcpDataServer.ServerHelper.AppendString( message, item );
+                    message = message + item;
                 }
-                byte[] bytes = TcpDataServer.ServerHelper.GetEncodedBytes( encoding, TcpDataServer.ServerHelper.AppendText( message, "\n" ) );
+                byte[] bytes = encoding.GetBytes( message + "\n" );
 
                 // 送信
-                TcpDataServer.ServerHelper.WriteNetworkStream( stream, bytes, 0, bytes.Length );
+                stream.Write( bytes, 0, bytes.Length );
 
                 if ( showMessage )
                 {
-                    TcpDataServer.ServerHelper.LogSent( message );
+                    System.Console.WriteLine( message );
                 }
 
-                nextState = TcpDataServer.ServerState.ReceiveRequest;
+                nextState = ServerState.ReceiveRequest;
             }
             catch ( System.Exception )
             {
-                nextState = TcpDataServer.ServerState.Disconnect;
+                nextState = ServerState.Disconnect;
             }
         }
 
@@ -272,22 +272,22 @@ namespace CuttingLink.Communication
             try
             {
                 // Closeする
-                TcpDataServer.ServerHelper.DisposeStream( TcpDataServer.ServerHelper.GetStreamForDisconnect( client ) );
-                TcpDataServer.ServerHelper.CloseClient( client );
+                client.GetStream().Close();
+                client.Close();
                 if ( showMessage )
                 {
-                    TcpDataServer.ServerHelper.LogDisconnected( "クライアントとの接続を切断しました。" );
+                    System.Console.WriteLine( "クライアントとの接続を切断しました。" );
                 }
             }
             catch ( System.Exception )
             {
                 if ( showMessage )
                 {
-                    TcpDataServer.ServerHelper.LogDisconnectFailed( "クライアントとの接続が切断されました。" );
+                    System.Console.WriteLine( "クライアントとの接続が切断されました。" );
                 }
             }
 
-            nextState = TcpDataServer.ServerState.WaitClient;
+            nextState = ServerState.WaitClient;
         }
 
         // CuttingDataOutput待受けの終了
@@ -298,19 +298,19 @@ namespace CuttingLink.Communication
                 // 待受け終了
                 if ( listener != null )
                 {
-                    TcpDataServer.ServerHelper.StopListener( listener );
+                    listener.Stop();
                 }
                 listener = null;
 
                 // 接続中のクライアントも閉じる
                 if ( client != null )
                 {
-                    TcpDataServer.ServerHelper.CloseClient( client );
+                    client.Close();
                 }
 
                 if ( showMessage )
                 {
-                    TcpDataServer.ServerHelper.LogListenerClosed( "Listenerを閉じました。" );
+                    System.Console.WriteLine( "Listenerを閉じました。" );
                 }
             }
             catch ( System.Exception )
@@ -318,319 +318,6 @@ namespace CuttingLink.Communication
             }
 
             running = false;
-        }
-
-    internal class ServerHelper
-        {
-            public ServerHelper()
-            {
-
-            }
-
-    internal static object GetAnyAddress()
-            {
-                return System.Net.IPAddress.Any;
-            }
-
-    internal static void StartListener( object listener )
-            {
-                ((System.Net.Sockets.TcpListener)listener).Start();
-            }
-
-    internal static object GetLocalEndpoint( object listener )
-            {
-                return ( ( System.Net.Sockets.TcpListener )listener ).LocalEndpoint;
-            }
-
-    internal static object GetEndpointAddress( object endPoint )
-            {
-                return ( ( System.Net.IPEndPoint )endPoint ).Address;
-            }
-
-    internal static object GetLocalEndpointForLog( object listener )
-            {
-                return ( ( System.Net.Sockets.TcpListener )listener ).LocalEndpoint;
-            }
-
-    internal static int GetEndpointPort( object endPoint )
-            {
-                return ( ( System.Net.IPEndPoint )endPoint ).Port;
-            }
-
-    internal static void LogListenStarted( string format, object arg0, object arg1 )
-            {
-                System.Console.WriteLine(format,arg0,arg1);
-            }
-
-    internal static bool HasPendingClient( object listener )
-            {
-                return ( ( System.Net.Sockets.TcpListener )listener ).Pending();
-            }
-
-    internal static object AcceptTcpClient2( object listener )
-            {
-                return ( ( System.Net.Sockets.TcpListener )listener ).AcceptTcpClient();
-            }
-
-    internal static object GetClientSocket( object client )
-            {
-                return ( ( System.Net.Sockets.TcpClient )client ).Client;
-            }
-
-    internal static object GetRemoteEndPoint( object socket )
-            {
-                return ( ( System.Net.Sockets.Socket )socket ).RemoteEndPoint;
-            }
-
-    internal static object GetRemoteAddress( object endPoint )
-            {
-                return ( ( System.Net.IPEndPoint )endPoint ).Address;
-            }
-
-    internal static object GetClientSocketHandle( object client )
-            {
-                return ( ( System.Net.Sockets.TcpClient )client ).Client;
-            }
-
-    internal static object GetSocketRemoteEndPoint( object socket )
-            {
-                return ( ( System.Net.Sockets.Socket )socket ).RemoteEndPoint;
-            }
-
-    internal static int GetRemotePort( object endPoint )
-            {
-                return ( ( System.Net.IPEndPoint )endPoint ).Port;
-            }
-
-    internal static void LogClientConnected( string format, object arg0, object arg1 )
-            {
-                System.Console.WriteLine(format,arg0,arg1);
-            }
-
-    internal static void Sleep( int milliseconds )
-            {
-                System.Threading.Thread.Sleep(milliseconds);
-            }
-
-    internal static object GetClientStream( object client )
-            {
-                return ( ( System.Net.Sockets.TcpClient )client ).GetStream();
-            }
-
-    internal static void SetReadTimeout( object stream, int timeout )
-            {
-                ((System.IO.Stream)stream).ReadTimeout = timeout;
-            }
-
-    internal static object GetUtf8Encoding()
-            {
-                return System.Text.Encoding.UTF8;
-            }
-
-    internal static int ReadStream( object stream, [System.Runtime.InteropServices.In] [System.Runtime.InteropServices.Out] byte[] buffer, int offset, int count )
-            {
-                return ((System.IO.Stream)stream).Read(buffer,offset,count);
-            }
-
-    internal static void LogClientClosed( string message )
-            {
-                System.Console.WriteLine(message);
-            }
-
-    internal static void WriteStream( object stream, byte[] buffer, int offset, int count )
-            {
-                ((System.IO.Stream)stream).Write(buffer,offset,count);
-            }
-
-    internal static bool HasDataAvailable( object stream )
-            {
-                return ( ( System.Net.Sockets.NetworkStream )stream ).DataAvailable;
-            }
-
-    internal static byte[] GetMemoryBuffer( object stream )
-            {
-                return ((System.IO.MemoryStream)stream).GetBuffer();
-            }
-
-    internal static long GetStreamLength( object stream )
-            {
-                return ( ( System.IO.Stream )stream ).Length;
-            }
-
-    internal static string DecodeBytes( object encoding, byte[] bytes, int index, int count )
-            {
-                return ((System.Text.Encoding)encoding).GetString(bytes,index,count);
-            }
-
-    internal static void CloseStream( object stream )
-            {
-                ((System.IO.Stream)stream).Close();
-            }
-
-    internal static string TrimEndString( object text, char[] trimChars )
-            {
-                return ((string)text).TrimEnd(trimChars);
-            }
-
-    internal static string[] SplitString( object text, char[] separator )
-            {
-                return ((string)text).Split(separator);
-            }
-
-    internal static void LogReceived( string message )
-            {
-                System.Console.WriteLine(message);
-            }
-
-    internal static bool StringEquals( object text, string value )
-            {
-                return ((string)text).Equals(value);
-            }
-
-    internal static bool StringEqualsAlt( object text, string value )
-            {
-                return ((string)text).Equals(value);
-            }
-
-    internal static bool TryParseInt( string text, out int result )
-            {
-                return System.Int32.TryParse(text, out result);
-            }
-
-    internal static bool StringMatches( object text, string value )
-            {
-                return ((string)text).Equals(value);
-            }
-
-    internal static bool TryParsePort( string text, out int result )
-            {
-                return System.Int32.TryParse(text, out result);
-            }
-
-    internal static bool StringMatchesAlt( object text, string value )
-            {
-                return ((string)text).Equals(value);
-            }
-
-    internal static bool TryParseCount( string text, out int result )
-            {
-                return System.Int32.TryParse(text, out result);
-            }
-
-    internal static bool StringIsEqual( object text, string value )
-            {
-                return ((string)text).Equals(value);
-            }
-
-    internal static bool TryParseNumber( string text, out int result )
-            {
-                return System.Int32.TryParse(text, out result);
-            }
-
-    internal static bool StringIsSame( object text, string value )
-            {
-                return ((string)text).Equals(value);
-            }
-
-    internal static bool TryParseValue( string text, out int result )
-            {
-                return System.Int32.TryParse(text, out result);
-            }
-
-    internal static object GetClientNetworkStream( object client )
-            {
-                return ( ( System.Net.Sockets.TcpClient )client ).GetStream();
-            }
-
-    internal static void SetWriteTimeout( object stream, int timeout )
-            {
-                ((System.IO.Stream)stream).WriteTimeout = timeout;
-            }
-
-    internal static object GetEncoding()
-            {
-                return System.Text.Encoding.UTF8;
-            }
-
-    internal static int GetStringLength( object text )
-            {
-                return ((string)text).Length;
-            }
-
-    internal static string ConcatString( string first, string second )
-            {
-                return first + second;
-            }
-
-    internal static string AppendString( string first, string second )
-            {
-                return first + second;
-            }
-
-    internal static string AppendText( string first, string second )
-            {
-                return first + second;
-            }
-
-    internal static byte[] GetEncodedBytes( object encoding, string text )
-            {
-                return ((System.Text.Encoding)encoding).GetBytes(text);
-            }
-
-    internal static void WriteNetworkStream( object stream, byte[] buffer, int offset, int count )
-            {
-                ((System.IO.Stream)stream).Write(buffer,offset,count);
-            }
-
-    internal static void LogSent( string message )
-            {
-                System.Console.WriteLine(message);
-            }
-
-    internal static object GetStreamForDisconnect( object client )
-            {
-                return ( ( System.Net.Sockets.TcpClient )client ).GetStream();
-            }
-
-    internal static void DisposeStream( object stream )
-            {
-                ((System.IO.Stream)stream).Close();
-            }
-
-    internal static void CloseClient( object client )
-            {
-                ((System.Net.Sockets.TcpClient)client).Close();
-            }
-
-    internal static void LogDisconnected( string message )
-            {
-                System.Console.WriteLine(message);
-            }
-
-    internal static void LogDisconnectFailed( string message )
-            {
-                System.Console.WriteLine(message);
-            }
-
-    internal static void StopListener( object listener )
-            {
-                ((System.Net.Sockets.TcpListener)listener).Stop();
-            }
-
-    internal static void LogListenerClosed( string message )
-            {
-                System.Console.WriteLine(message);
-            }
-
-    internal static bool GetRunning( object server )
-            {
-                return ( ( TcpDataServer )server ).running;
-            }
-
-    internal static void SetRunning( object server, bool value )
-            {
-                ( ( TcpDataServer )server ).running = value;
-            }
         }
 
         // スレッドの状態
