@@ -242,7 +242,7 @@ namespace CuttingLink
 		/// </summary>
 		/// <param name="sender">送信元</param>
 		/// <param name="e">イベント引数</param>
-		private void Tnt_CDM_CuttingDataManager_FormClosed(object sender, FormClosingEventArgs e)
+		private void Tnt_CDM_CuttingDataManager_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			// In debug mode, and at session end, shutdown skips the exit confirmation and the busy
 			// dialog but still releases plotter control and stops the servers.

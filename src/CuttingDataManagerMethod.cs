@@ -110,12 +110,12 @@ namespace CuttingLink
                 {
                     // After deletions the page can lie past the end, so it is pulled back to the
                     // last page.
-                    mlNowPage = (int)Math.Ceiling((double)tPr_ListCnt / (double)mlPage);
+                    mlNowPage = (int)Math.Ceiling((double)tPr_ListCnt / mlPage);
                     tPr_ListNo = ((mlNowPage - 1) * mlPage) + 1;
                 }
 
                 TextBox_NowPage.Text = mlNowPage + "";
-                label_TotalPage.Text = (int)Math.Ceiling((double)tPr_ListCnt / (double)mlPage) + "";
+                label_TotalPage.Text = (int)Math.Ceiling((double)tPr_ListCnt / mlPage) + "";
                 List<CuttingActionInfoModelWrapper> tPr_CuttingInfo = _PrCuttingDataOutput.GetCuttingActionInfo_No(tPr_ListNo, (uint)mlPage);
                 // Sorts ascending by barcode ID, but only within the fetched page.
                 tPr_CuttingInfo.Sort(delegate (CuttingActionInfoModelWrapper a, CuttingActionInfoModelWrapper b) { return a.BarcodeID - b.BarcodeID; });

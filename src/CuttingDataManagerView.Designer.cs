@@ -551,7 +551,7 @@ namespace CuttingLink
 			this.Name = "CuttingDataManager";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Cutting Link";
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Tnt_CDM_CuttingDataManager_FormClosed);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Tnt_CDM_CuttingDataManager_FormClosing);
 			this.Load += new System.EventHandler(this.Tnt_CDM_CuttingDataManager_Load);
 			this.cp_MenuStrip_CuttingData.ResumeLayout(false);
 			this.cp_MenuStrip_CuttingData.PerformLayout();
