@@ -79,7 +79,7 @@ namespace CuttingLink
             this.listView_SettingDeviceList.TabIndex = 5;
             this.listView_SettingDeviceList.UseCompatibleStateImageBehavior = false;
             this.listView_SettingDeviceList.View = System.Windows.Forms.View.Details;
-            this.listView_SettingDeviceList.ItemSelectionChanged += new System.Windows.Forms.ListViewItemSelectionChangedEventHandler(this.listView_NoOfPlotterList_ItemSelectionChanged);
+            this.listView_SettingDeviceList.ItemSelectionChanged += new System.Windows.Forms.ListViewItemSelectionChangedEventHandler(this.listView_SettingDeviceList_ItemSelectionChanged);
             // 
             // columnHeader_SettingDeviceList_No
             // 

@@ -126,7 +126,7 @@ namespace CuttingLink
             cuttingDataOutputControl.PlotterControlStop();
 
             // アプリケーションに登録されているプロッタ一覧に更新
-            AvailablePlottersListUpdate(true);
+            SettingDeviceListUpdate(true);
             // This runs after PlotterControlStop and the list update, so the search sees the
             // plotters in their stopped state.
             SearchAvailablePlotters();
@@ -148,7 +148,7 @@ namespace CuttingLink
         /// 設定されたプロッタリストの表示更新
         /// </summary>
         /// <param name="first">true: ラッパーから設定済みプロッタ情報を読み込む</param>
-        private void AvailablePlottersListUpdate(bool first)
+        private void SettingDeviceListUpdate(bool first)
         {
             listView_SettingDeviceList.Items.Clear();
 
@@ -338,7 +338,7 @@ namespace CuttingLink
             PlotterAdd();
             // The available list is refreshed even when PlotterAdd returned early on a validation
             // message.
-            AvailablePlottersListUpdate(false);
+            SettingDeviceListUpdate(false);
         }
 
         /// <summary>
@@ -421,7 +421,7 @@ namespace CuttingLink
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void listView_NoOfPlotterList_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
+        private void listView_SettingDeviceList_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
         {
             // 削除ボタンの状態を切替え
             this.button_Delete.Enabled = e.IsSelected;
@@ -455,7 +455,7 @@ namespace CuttingLink
                     no += 1;
                 }
 
-                AvailablePlottersListUpdate(false);
+                SettingDeviceListUpdate(false);
                 // The rows were rebuilt, so nothing is selected any more.
                 button_Delete.Enabled = false;
             }
