@@ -188,7 +188,7 @@ namespace CuttingLink
             {
                 NetworkStream networkStream = mClient.GetStream();
                 networkStream.ReadTimeout = 10000;
-                System.Text.Encoding result = System.Text.Encoding.UTF8;
+                System.Text.Encoding encoding = System.Text.Encoding.UTF8;
 
                 System.IO.MemoryStream resStream = new System.IO.MemoryStream();
                 Byte[] resBytes = new byte[256];
@@ -210,7 +210,7 @@ namespace CuttingLink
                 }
                 while (networkStream.DataAvailable || resBytes[resSize - 1] != '\n');
 
-                String resMsg = result.GetString(resStream.GetBuffer(), 0, (int)resStream.Length);
+                String resMsg = encoding.GetString(resStream.GetBuffer(), 0, (int)resStream.Length);
                 resStream.Close();
                 resMsg = resMsg.TrimEnd('\n');
                 mStrCommand = resMsg.Split('?');
@@ -364,23 +364,23 @@ namespace CuttingLink
             {
                 NetworkStream networkStream = mClient.GetStream();
                 networkStream.WriteTimeout = 10000;
-                System.Text.Encoding result = System.Text.Encoding.UTF8;
+                System.Text.Encoding encoding = System.Text.Encoding.UTF8;
 
-                String jpnMsg = "";
+                String sendMsg = "";
                 byte[] bytes;
                 foreach (string msg in mStrRetMsg)
                 {
-                    if (jpnMsg.Length > 0)
+                    if (sendMsg.Length > 0)
                     {
-                        jpnMsg += '?';
+                        sendMsg += '?';
                     }
-                    jpnMsg += msg;
+                    sendMsg += msg;
                 }
-                bytes = result.GetBytes(jpnMsg + "\n");
+                bytes = encoding.GetBytes(sendMsg + "\n");
                 networkStream.Write(bytes, 0, bytes.Length);
                 if (mMsgDisp)
                 {
-                    Console.WriteLine(jpnMsg);
+                    Console.WriteLine(sendMsg);
                 }
                 mNextState = StateType.RECEIVE;
             }
